@@ -130,9 +130,8 @@ namespace WpfApplication3
         public bool ValidateEmptyInput()
         {
 
-            // IsNullOrEmpty lets whitespace through, so a name of only spaces passes here;
-            // IsExisting then trims it to an empty string for its check.
-            if (string.IsNullOrEmpty(txtGG.Text))
+            // A name of only spaces counts as missing, since names are stored trimmed.
+            if (string.IsNullOrWhiteSpace(txtGG.Text))
             {
                 Microsoft.VisualBasic.Interaction.MsgBox("Game name is required!", Microsoft.VisualBasic.MsgBoxStyle.Critical);
                 return false;
@@ -148,23 +147,21 @@ namespace WpfApplication3
         public bool IsExisting(string model)
         {
             // The lookup trims the input and ignores case, but the dictionary itself uses the
-            // default ordinal, case-sensitive comparer. A name that passes this check may still be
-            // stored with surrounding spaces, and "Dark souls" counts as existing even though
-            // games["Dark souls"] would throw.
+            // default ordinal, case-sensitive comparer, so "Dark souls" counts as existing even
+            // though games["Dark souls"] would throw.
             if (games.Keys.Contains(model.Trim(), StringComparer.OrdinalIgnoreCase)) return true;
             else
                 return false;
         }
         /// <summary>
-        /// Matches searchKey against the keys ignoring case but without trimming, so a search term
-        /// with surrounding spaces passes IsExisting yet selects nothing.
+        /// Matches searchKey against the keys trimmed and ignoring case, as IsExisting compares.
         /// </summary>
         public string FindgameID(string searchKey)
         {
             string games = null;
             foreach (string g in this.games.Keys)
             {
-                if (string.Equals(g, searchKey, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(g, searchKey.Trim(), StringComparison.OrdinalIgnoreCase))
                 {
                     // Dictionary keys are unique and this list is rebuilt from them, so IndexOf
                     // finds the entry; setting SelectedIndex raises SelectionChanged, which fills
@@ -202,9 +199,8 @@ namespace WpfApplication3
             if (ValidateEmptyInput())
                 if (!IsExisting(txtGG.Text))
                 {
-                    // Stores the name exactly as typed, untrimmed, so the key can differ from the
-                    // trimmed form IsExisting compared.
-                    games.Add(txtGG.Text, txtDescription.Text);
+                    // Stores the name trimmed, the form IsExisting compared.
+                    games.Add(txtGG.Text.Trim(), txtDescription.Text);
                     GameList();
                 }
                 else
@@ -229,7 +225,7 @@ namespace WpfApplication3
                         // Renaming to a name already present (case-insensitively) is refused,
                         // since adding it would throw on a duplicate key or create a
                         // near-duplicate that IsExisting treats as the same game.
-                        if (!string.Equals(ListBox.SelectedItem as string, txtGG.Text, StringComparison.OrdinalIgnoreCase) && IsExisting(txtGG.Text))
+                        if (!string.Equals(ListBox.SelectedItem as string, txtGG.Text.Trim(), StringComparison.OrdinalIgnoreCase) && IsExisting(txtGG.Text))
                         {
                             Microsoft.VisualBasic.Interaction.MsgBox("Game Name cannot be change.", Microsoft.VisualBasic.MsgBoxStyle.Critical);
                             return;
@@ -237,10 +233,10 @@ namespace WpfApplication3
                         // A changed name is applied by removing the old key and adding the new
                         // one, because dictionary keys cannot be changed in place; the entry then
                         // goes back into the list after any others.
-                        if (!string.Equals(ListBox.SelectedItem as string, txtGG.Text, StringComparison.OrdinalIgnoreCase) && !IsExisting(txtGG.Text))
+                        if (!string.Equals(ListBox.SelectedItem as string, txtGG.Text.Trim(), StringComparison.OrdinalIgnoreCase) && !IsExisting(txtGG.Text))
                         {
                             games.Remove((string)ListBox.SelectedItem);
-                            games.Add(txtGG.Text, txtDescription.Text);
+                            games.Add(txtGG.Text.Trim(), txtDescription.Text);
                         }
                         else
                         {
