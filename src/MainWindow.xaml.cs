@@ -117,7 +117,7 @@ namespace WpfApplication3
             // text.
             if (!string.IsNullOrEmpty(gameID))
             {
-                txtGG.Text = gameID;
+                txtGameName.Text = gameID;
                 // Indexing throws KeyNotFoundException if the name is not a key, so this relies on
                 // gameID coming from the list, which GameList fills only from the dictionary keys.
                 txtDescription.Text = games[gameID];
@@ -131,7 +131,7 @@ namespace WpfApplication3
         {
 
             // A name of only spaces counts as missing, since names are stored trimmed.
-            if (string.IsNullOrWhiteSpace(txtGG.Text))
+            if (string.IsNullOrWhiteSpace(txtGameName.Text))
             {
                 Microsoft.VisualBasic.Interaction.MsgBox("Game name is required!", Microsoft.VisualBasic.MsgBoxStyle.Critical);
                 return false;
@@ -197,10 +197,10 @@ namespace WpfApplication3
         void btnNew_Click(object sender, RoutedEventArgs e)
         {
             if (ValidateEmptyInput())
-                if (!IsExisting(txtGG.Text))
+                if (!IsExisting(txtGameName.Text))
                 {
                     // Stores the name trimmed, the form IsExisting compared.
-                    games.Add(txtGG.Text.Trim(), txtDescription.Text);
+                    games.Add(txtGameName.Text.Trim(), txtDescription.Text);
                     GameList();
                 }
                 else
@@ -225,7 +225,7 @@ namespace WpfApplication3
                         // Renaming to a name already present (case-insensitively) is refused,
                         // since adding it would throw on a duplicate key or create a
                         // near-duplicate that IsExisting treats as the same game.
-                        if (!string.Equals(ListBox.SelectedItem as string, txtGG.Text.Trim(), StringComparison.OrdinalIgnoreCase) && IsExisting(txtGG.Text))
+                        if (!string.Equals(ListBox.SelectedItem as string, txtGameName.Text.Trim(), StringComparison.OrdinalIgnoreCase) && IsExisting(txtGameName.Text))
                         {
                             Microsoft.VisualBasic.Interaction.MsgBox("Game Name cannot be change.", Microsoft.VisualBasic.MsgBoxStyle.Critical);
                             return;
@@ -233,10 +233,10 @@ namespace WpfApplication3
                         // A changed name is applied by removing the old key and adding the new
                         // one, because dictionary keys cannot be changed in place; the entry then
                         // goes back into the list after any others.
-                        if (!string.Equals(ListBox.SelectedItem as string, txtGG.Text.Trim(), StringComparison.OrdinalIgnoreCase) && !IsExisting(txtGG.Text))
+                        if (!string.Equals(ListBox.SelectedItem as string, txtGameName.Text.Trim(), StringComparison.OrdinalIgnoreCase) && !IsExisting(txtGameName.Text))
                         {
                             games.Remove((string)ListBox.SelectedItem);
-                            games.Add(txtGG.Text.Trim(), txtDescription.Text);
+                            games.Add(txtGameName.Text.Trim(), txtDescription.Text);
                         }
                         else
                         {
@@ -248,7 +248,7 @@ namespace WpfApplication3
                         // Rebuilding the list clears the selection, so FindgameID is called
                         // afterwards to reselect the edited entry and refresh the detail boxes.
                         GameList();
-                        FindgameID(txtGG.Text);
+                        FindgameID(txtGameName.Text);
 
                     }
                 }
