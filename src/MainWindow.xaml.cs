@@ -144,12 +144,12 @@ namespace WpfApplication3
             }
             else return true;
         }
-        public bool IsExisting(string model)
+        public bool IsExisting(string name)
         {
             // The lookup trims the input and ignores case, but the dictionary itself uses the
             // default ordinal, case-sensitive comparer, so "Dark souls" counts as existing even
             // though games["Dark souls"] would throw.
-            if (games.Keys.Contains(model.Trim(), StringComparer.OrdinalIgnoreCase)) return true;
+            if (games.Keys.Contains(name.Trim(), StringComparer.OrdinalIgnoreCase)) return true;
             else
                 return false;
         }
@@ -215,17 +215,17 @@ namespace WpfApplication3
             {
                 // The as-cast yields null for non-string items; both cases become an empty string
                 // so the single emptiness check below covers them.
-                string selectedFridge = ListBox.SelectedItem == null ? "" : ListBox.SelectedItem as string;
+                string selectedGame = ListBox.SelectedItem == null ? "" : ListBox.SelectedItem as string;
 
-                if (!string.IsNullOrEmpty(selectedFridge))
+                if (!string.IsNullOrEmpty(selectedGame))
                 {
                     // When this check fails there is no message and the edit is silently ignored.
-                    if (IsExisting(selectedFridge))
+                    if (IsExisting(selectedGame))
                     {
                         // Renaming to a name already present (case-insensitively) is refused,
                         // since adding it would throw on a duplicate key or create a
                         // near-duplicate that IsExisting treats as the same game.
-                        if (!string.Equals(ListBox.SelectedItem as string, txtGameName.Text.Trim(), StringComparison.OrdinalIgnoreCase) && IsExisting(txtGameName.Text))
+                        if (!string.Equals(selectedGame, txtGameName.Text.Trim(), StringComparison.OrdinalIgnoreCase) && IsExisting(txtGameName.Text))
                         {
                             Microsoft.VisualBasic.Interaction.MsgBox("Game Name cannot be change.", Microsoft.VisualBasic.MsgBoxStyle.Critical);
                             return;
@@ -233,9 +233,9 @@ namespace WpfApplication3
                         // A changed name is applied by removing the old key and adding the new
                         // one, because dictionary keys cannot be changed in place; the entry then
                         // goes back into the list after any others.
-                        if (!string.Equals(ListBox.SelectedItem as string, txtGameName.Text.Trim(), StringComparison.OrdinalIgnoreCase) && !IsExisting(txtGameName.Text))
+                        if (!string.Equals(selectedGame, txtGameName.Text.Trim(), StringComparison.OrdinalIgnoreCase) && !IsExisting(txtGameName.Text))
                         {
-                            games.Remove((string)ListBox.SelectedItem);
+                            games.Remove(selectedGame);
                             games.Add(txtGameName.Text.Trim(), txtDescription.Text);
                         }
                         else
@@ -243,7 +243,7 @@ namespace WpfApplication3
                             // Reached when the name is unchanged or differs only in letter case;
                             // the original key is kept and only the description is replaced, so a
                             // case-only rename does not take effect.
-                            games[selectedFridge] = txtDescription.Text;
+                            games[selectedGame] = txtDescription.Text;
                         }
                         // Rebuilding the list clears the selection, so FindgameID is called
                         // afterwards to reselect the edited entry and refresh the detail boxes.
