@@ -158,21 +158,18 @@ namespace WpfApplication3
         /// </summary>
         public string FindgameID(string searchKey)
         {
-            string games = null;
-            foreach (string g in this.games.Keys)
+            foreach (string g in games.Keys)
             {
                 if (string.Equals(g, searchKey.Trim(), StringComparison.OrdinalIgnoreCase))
                 {
                     // Dictionary keys are unique and this list is rebuilt from them, so IndexOf
                     // finds the entry; setting SelectedIndex raises SelectionChanged, which fills
-                    // the name and description boxes. The return value is always null because the
-                    // local shadows the field and is never assigned.
-                    int indx = ListBox.Items.IndexOf(g);
-                    ListBox.SelectedIndex = indx;
+                    // the name and description boxes. The return value is always null.
+                    ListBox.SelectedIndex = ListBox.Items.IndexOf(g);
                 }
 
             }
-            return games;
+            return null;
         }
         /// <summary>
         /// Fires whenever the selection changes, including when the code changes it or GameList
