@@ -110,17 +110,17 @@ namespace WpfApplication3
                 ListBox.Items.Add(key);
             }
         }
-        public void ShowgameIDDetails(string gameID)
+        public void ShowGameDetails(string gameName)
         {
             // Clearing the list or removing the selected entry raises SelectionChanged with no
             // selected item; the null check skips that case and leaves the boxes showing the old
             // text.
-            if (!string.IsNullOrEmpty(gameID))
+            if (!string.IsNullOrEmpty(gameName))
             {
-                txtGameName.Text = gameID;
+                txtGameName.Text = gameName;
                 // Indexing throws KeyNotFoundException if the name is not a key, so this relies on
-                // gameID coming from the list, which GameList fills only from the dictionary keys.
-                txtDescription.Text = games[gameID];
+                // gameName coming from the list, which GameList fills only from the dictionary keys.
+                txtDescription.Text = games[gameName];
             }
         }
         /// <summary>
@@ -156,7 +156,7 @@ namespace WpfApplication3
         /// <summary>
         /// Matches searchKey against the keys trimmed and ignoring case, as IsExisting compares.
         /// </summary>
-        public string FindgameID(string searchKey)
+        public string FindGame(string searchKey)
         {
             foreach (string g in games.Keys)
             {
@@ -177,14 +177,14 @@ namespace WpfApplication3
         /// </summary>
         void listBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            ShowgameIDDetails(ListBox.SelectedItem as string);
+            ShowGameDetails(ListBox.SelectedItem as string);
         }
         void btnFind_Click(object sender, RoutedEventArgs e)
         {
             // IsExisting runs first so a missing name gets a message box instead of a silent
             // no-op.
             if (IsExisting(txtSearch.Text))
-                FindgameID(txtSearch.Text);
+                FindGame(txtSearch.Text);
             else
             {
                 Microsoft.VisualBasic.Interaction.MsgBox("The Game you enter are not on the list.", Microsoft.VisualBasic.MsgBoxStyle.Question);
@@ -242,10 +242,10 @@ namespace WpfApplication3
                             // case-only rename does not take effect.
                             games[selectedGame] = txtDescription.Text;
                         }
-                        // Rebuilding the list clears the selection, so FindgameID is called
+                        // Rebuilding the list clears the selection, so FindGame is called
                         // afterwards to reselect the edited entry and refresh the detail boxes.
                         GameList();
-                        FindgameID(txtGameName.Text);
+                        FindGame(txtGameName.Text);
 
                     }
                 }
