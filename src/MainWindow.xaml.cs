@@ -257,7 +257,7 @@ namespace WpfApplication3
             }
         }
 
-        void btnClear_Click(object sender, RoutedEventArgs e)
+        void btnRemove_Click(object sender, RoutedEventArgs e)
         {
             // With nothing selected, the cast gives null and IsNullOrEmpty handles it, so no entry
             // is removed.
