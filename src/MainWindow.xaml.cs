@@ -9,7 +9,6 @@ namespace WpfApplication3
     /// <summary>
     /// Interaction logic for MainWindow.xaml
     /// </summary>
-    [Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class MainWindow : Window
     {
         Dictionary<string, string> games;
